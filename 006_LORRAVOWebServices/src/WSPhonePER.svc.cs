@@ -5,7 +5,6 @@ using System.Linq;
 using System.Configuration;
 using System.Data.EntityClient;
 using LORRAVO.CrossCutting.Logging.Tracer;
-using LORRAVO.CrossCutting.NetFramework.Utils;
 using System.Data;
 using System.Data.Objects;
 using System.ServiceModel;

@@ -1420,7 +1420,7 @@ namespace LORRAVO.WebServices
 
         public OrdenTrabajo UpdateOrden(Usuario gestor, OrdenTrabajo orden)
         {
-            Logger.Info("Inicio - Par:ametros - UpdateOrden - IdOrdenTrabajo:" + orden.IdOrdenTrabajo + " IdPropiedad:" + orden.IdPropiedad + " IdPoliza:" + orden.IdPoliza);
+            Logger.Info("Inicio - Par:ametros - UpdateOrden - IdOrdenTrabajo:" + orden.IdOrdenTrabajo + " IdPoliza:" + orden.IdPoliza);
             var idPeritoRedundante = 0;
             try
             {

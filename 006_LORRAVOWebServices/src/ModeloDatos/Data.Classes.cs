@@ -6,7 +6,6 @@ using System.Data.Objects;
 using System.Data.Objects.DataClasses;
 using System.Linq;
 using System.Runtime.Serialization;
-using CrossCutting;
 namespace LORRAVO.WebServices.ModeloDatos
 {
     #region Vista
