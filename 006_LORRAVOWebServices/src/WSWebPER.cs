@@ -854,6 +854,7 @@ namespace LORRAVO.WebServices
                 {
                     using (LORRAVOEntities miEntidad = new LORRAVOEntities())
                     {
+                        miEntidad.ContextOptions.ProxyCreationEnabled = false;
                         output = miEntidad.Propiedad.SingleOrDefault(propiedad => propiedad.IdPropiedad == idPropiedad);
                     }
                 }
@@ -1130,6 +1131,7 @@ namespace LORRAVO.WebServices
                 {
                     using (LORRAVOEntities miEntidad = new LORRAVOEntities())
                     {
+                        miEntidad.ContextOptions.ProxyCreationEnabled = false;
                         output = miEntidad.Poliza.SingleOrDefault(poliza => poliza.IdPoliza == idPoliza);
                     }
                 }
@@ -1406,6 +1408,7 @@ namespace LORRAVO.WebServices
                 {
                     using (LORRAVOEntities miEntidad = new LORRAVOEntities())
                     {
+                        miEntidad.ContextOptions.ProxyCreationEnabled = false;
                         output = miEntidad.OrdenTrabajo.SingleOrDefault(orden => orden.IdOrdenTrabajo == idOrdenTrabajo);
                     }
                 }
