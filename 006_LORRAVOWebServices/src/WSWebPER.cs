@@ -1536,11 +1536,12 @@ namespace LORRAVO.WebServices
                             throw new Exception(string.Format("El idOrdenTrabajo {0} no existe.", idOrdenTrabajo));
                         }
 
+                        var idPerito = output.IdPerito;
                         miEntidad.DeleteObject(output);
                         miEntidad.SaveChanges();
-                        if (output.IdPerito.HasValue)
+                        if (idPerito.HasValue)
                         {
-                            EnviarToast((int)output.IdPerito);
+                            EnviarToast((int)idPerito);
                         }
                     }
                     return true;
