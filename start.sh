@@ -7,6 +7,8 @@ ROOT=$(cd "$(dirname "$0")" && pwd)
 RUN=$ROOT/run
 mkdir -p "$RUN/fotos" "$RUN/logs" "$RUN/nginx"
 [ -f "$RUN/LORRAVO.db" ] || sqlite3 "$RUN/LORRAVO.db" < "$ROOT/006_LORRAVOWebServices/src/Database/LORRAVO.sql"
+SITE=$ROOT/005_LORRAVOWebPER/src
+sed -i "s#http://127.0.0.1:[0-9]*/WSWebPER.svc#http://127.0.0.1:$WS_PORT/WSWebPER.svc#" "$SITE/Web.config"
 
 server() { # port fcgi-port app-root
   cat <<NGX
@@ -36,17 +38,21 @@ http {
   uwsgi_temp_path $RUN/nginx/uwsgi;
   scgi_temp_path $RUN/nginx/scgi;
 $(server $WS_PORT $WS_FCGI_PORT "$ROOT/006_LORRAVOWebServices/src")
+$(server $SITE_PORT $SITE_FCGI_PORT "$SITE")
 }
 NGX
 
 cd "$RUN"
 nohup fastcgi-mono-server4 /applications=/:"$ROOT/006_LORRAVOWebServices/src" /socket=tcp:127.0.0.1:$WS_FCGI_PORT \
   > logs/ws-fcgi.log 2>&1 & echo $! > ws-fcgi.pid
+nohup fastcgi-mono-server4 /applications=/:"$SITE" /socket=tcp:127.0.0.1:$SITE_FCGI_PORT \
+  > logs/site-fcgi.log 2>&1 & echo $! > site-fcgi.pid
 nohup mono "$ROOT/stubs/PushService/bin/PushService.exe" $PUSH_PORT "$RUN/toasts.log" \
   > logs/push.log 2>&1 & echo $! > push.pid
 nginx -c "$RUN/nginx/nginx.conf" -p "$RUN/nginx" -e "$RUN/logs/nginx-error.log"
 
-for url in "http://127.0.0.1:$WS_PORT/WSWebPER.svc" "http://127.0.0.1:$WS_PORT/WSPhonePER.svc"; do
+for url in "http://127.0.0.1:$WS_PORT/WSWebPER.svc" "http://127.0.0.1:$WS_PORT/WSPhonePER.svc" \
+           "http://127.0.0.1:$SITE_PORT/Account/LogOn"; do
   for i in $(seq 1 120); do
     code=$(curl -s -o /dev/null -w '%{http_code}' -m 60 "$url" || true)
     [ "$code" = 200 ] && break

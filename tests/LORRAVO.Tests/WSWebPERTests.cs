@@ -44,25 +44,25 @@ namespace LORRAVO.Tests
         {
             using (var ws = Services.Web())
             {
-                var a = Datos.NuevoUsuario(ws, gestor, "usuA", 2);
-                var b = Datos.NuevoUsuario(ws, gestor, "usuB", 2);
-                Assert.False(ws.UpdateUsuario(gestor, new Usuario { Login = "usuA", Password = "x", Nombre = "otro", Tipo = 2 }));
-                Assert.Equal(new[] { "usuB", "usuA" }, ws.ListUsuarios(gestor, "usu", 2, 0, 0, 0, "Nombre DESC").Select(u => u.Login));
-                Assert.Equal(new[] { "usuB" }, ws.ListUsuarios(gestor, "usu", 0, 0, 1, 1, "Nombre ASC").Select(u => u.Login));
-                Assert.Equal(2, ws.GetUsuariosCountByFilter("usu", 2, 0));
-                Assert.Contains(ws.ListAllUsuarios(gestor), u => u.Login == "usuA");
+                var a = Datos.NuevoUsuario(ws, gestor, "usrA", 2);
+                var b = Datos.NuevoUsuario(ws, gestor, "usrB", 2);
+                Assert.False(ws.UpdateUsuario(gestor, new Usuario { Login = "usrA", Password = "x", Nombre = "otro", Tipo = 2 }));
+                Assert.Equal(new[] { "usrB", "usrA" }, ws.ListUsuarios(gestor, "usr", 2, 0, 0, 0, "Nombre DESC").Select(u => u.Login));
+                Assert.Equal(new[] { "usrB" }, ws.ListUsuarios(gestor, "usr", 0, 0, 1, 1, "Nombre ASC").Select(u => u.Login));
+                Assert.Equal(2, ws.GetUsuariosCountByFilter("usr", 2, 0));
+                Assert.Contains(ws.ListAllUsuarios(gestor), u => u.Login == "usrA");
                 Assert.True(ws.GetUsuariosCount() >= 3);
 
                 a.Apellidos = "Cambiado";
                 Assert.True(ws.UpdateUsuario(gestor, a));
-                var leido = ws.ListUsuarios(gestor, "usuA", 0, 0, 0, 0, null).Single();
+                var leido = ws.ListUsuarios(gestor, "usrA", 0, 0, 0, 0, null).Single();
                 Assert.Equal("Cambiado", leido.Apellidos);
                 Assert.Equal(a.FechaAlta, leido.FechaAlta);
 
                 Assert.True(ws.DeleteUsuario(gestor, b.IdUsuario));
-                Assert.Equal(new[] { "usuB" }, ws.ListUsuarios(gestor, "usu", 0, 1, 0, 0, null).Select(u => u.Login));
-                Assert.Equal(new[] { "usuA" }, ws.ListUsuarios(gestor, "usu", 0, 2, 0, 0, null).Select(u => u.Login));
-                Assert.Equal(1, ws.GetUsuariosCountByFilter("usu", 0, 1));
+                Assert.Equal(new[] { "usrB" }, ws.ListUsuarios(gestor, "usr", 0, 1, 0, 0, null).Select(u => u.Login));
+                Assert.Equal(new[] { "usrA" }, ws.ListUsuarios(gestor, "usr", 0, 2, 0, 0, null).Select(u => u.Login));
+                Assert.Equal(1, ws.GetUsuariosCountByFilter("usr", 0, 1));
             }
         }
 

@@ -33,7 +33,7 @@ namespace LORRAVO.WebPER.Controllers
                     if (_recordsCount < 0)
                         return Json(new { Result = "ERROR", Message = "No se ha podido obtener el conteo de elementos." }); 
                     Cliente[] _items = proxy.ListClientes(_gestor, nombre, baja, jtStartIndex, jtPageSize, jtSorting);
-                    return Json(new { Result = "OK", Records = _items, Count = _recordsCount });
+                    return Json(new { Result = "OK", Records = _items, TotalRecordCount = _recordsCount });
                 }
             }
             catch (Exception ex)
@@ -61,7 +61,7 @@ namespace LORRAVO.WebPER.Controllers
                     if (!string.IsNullOrEmpty(cliente.FechaBaja.ToString()))
                         return Json(new { Result = "ERROR", Message = "El registro ya se encuentra de baja." });
                     bool _result = proxy.UpdateCliente(_gestor, cliente);
-                    return Json(new { Result = "OK", Items = _result });
+                    return Json(new { Result = "OK", Record = _result });
                 }
             }
             catch (Exception ex)

@@ -82,7 +82,7 @@ namespace LORRAVO.WebPER.Controllers
                     //Return result to jTable
                     if (polizaModificada != null)
                     {
-                        return Json(new { Result = "OK", MasterRecord = polizaModificada });
+                        return Json(new { Result = "OK", Record = polizaModificada });
                     }
 
                     return Json(new { Result = "ERROR", Message = "Error al insertar/actualizar el registro" });

@@ -4,7 +4,7 @@ namespace LORRAVO.WebPER.Controllers
     using LORRAVO.WebPER.ProxyWSWebPER;
     using System.Web.Mvc;
     using System.Linq;
-    using CrossCutting.Logging;
+    using Tracer = LORRAVO.CrossCutting.Logging.Tracer;
     using System;
 
     public class PropiedadController : RepositoryBasedController

@@ -8,7 +8,7 @@ namespace LORRAVO.WebPER.Controllers
 
     public abstract class RepositoryBasedController : Controller
     {
-        protected WebPER.ProxyWSWebPER.Usuario _gestor = HttpContext.Current.Session["Usuario"] as WebPER.ProxyWSWebPER.Usuario;
+        protected WebPER.ProxyWSWebPER.Usuario _gestor = System.Web.HttpContext.Current.Session["Usuario"] as WebPER.ProxyWSWebPER.Usuario;
 
         [HttpPost]
         public virtual JsonResult GetClienteOptions()

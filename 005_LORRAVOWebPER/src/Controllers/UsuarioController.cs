@@ -33,7 +33,7 @@ namespace LORRAVO.WebPER.Controllers
                     if (_recordsCount < 0)
                         return Json(new { Result = "ERROR", Message = "No se ha podido obtener el conteo de elementos." }); 
                     Usuario[] _items = proxy.ListUsuarios(_gestor, nombre, tipo, baja,jtStartIndex, jtPageSize, jtSorting);
-                    return Json(new { Result = "OK", Records = _items, Count = _recordsCount });
+                    return Json(new { Result = "OK", Records = _items, TotalRecordCount = _recordsCount });
                 }
             }
             catch (Exception ex)
@@ -70,7 +70,7 @@ namespace LORRAVO.WebPER.Controllers
                         }
                     }
                     bool _result = proxy.UpdateUsuario(_gestor, usuario);
-                    return Json(new { Result = "OK", Items = _result });
+                    return Json(new { Result = "OK", Record = _result });
                 }
             }
             catch (Exception ex)

@@ -418,6 +418,12 @@ namespace LORRAVO.WebPER.ProxyWSWebPER {
         private System.Nullable<int> PisoField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private LORRAVO.WebPER.ProxyWSWebPER.Poliza[] PolizaField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private LORRAVO.WebPER.ProxyWSWebPER.Provincia ProvinciaField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
         private int UAltaField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
@@ -572,6 +578,32 @@ namespace LORRAVO.WebPER.ProxyWSWebPER {
                 if ((this.PisoField.Equals(value) != true)) {
                     this.PisoField = value;
                     this.RaisePropertyChanged("Piso");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public LORRAVO.WebPER.ProxyWSWebPER.Poliza[] Poliza {
+            get {
+                return this.PolizaField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.PolizaField, value) != true)) {
+                    this.PolizaField = value;
+                    this.RaisePropertyChanged("Poliza");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public LORRAVO.WebPER.ProxyWSWebPER.Provincia Provincia {
+            get {
+                return this.ProvinciaField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.ProvinciaField, value) != true)) {
+                    this.ProvinciaField = value;
+                    this.RaisePropertyChanged("Provincia");
                 }
             }
         }
@@ -1414,6 +1446,9 @@ namespace LORRAVO.WebPER.ProxyWSWebPER {
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private string NombreField;
         
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private LORRAVO.WebPER.ProxyWSWebPER.Propiedad[] PropiedadField;
+        
         [global::System.ComponentModel.BrowsableAttribute(false)]
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
             get {
@@ -1446,6 +1481,19 @@ namespace LORRAVO.WebPER.ProxyWSWebPER {
                 if ((object.ReferenceEquals(this.NombreField, value) != true)) {
                     this.NombreField = value;
                     this.RaisePropertyChanged("Nombre");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public LORRAVO.WebPER.ProxyWSWebPER.Propiedad[] Propiedad {
+            get {
+                return this.PropiedadField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.PropiedadField, value) != true)) {
+                    this.PropiedadField = value;
+                    this.RaisePropertyChanged("Propiedad");
                 }
             }
         }

@@ -1,0 +1,1 @@
+<%@ Application Codebehind="WebPER/Global.asax.cs" Inherits="WebPER.MvcApplication" Language="C#" %>
