@@ -34,14 +34,15 @@ namespace LORRAVO.WebServices
 
         public bool CambiarPassword(PeritoPhone perito, string password)
         {
-            if (ValidaUsuario(perito.Login, perito.Password) == null)
+            PeritoPhone validado = ValidaUsuario(perito.Login, perito.Password);
+            if (validado == null)
                 return false;
 
             using (LORRAVOEntities context = new LORRAVOEntities())
             {
                 context.ContextOptions.LazyLoadingEnabled = false;
                 context.ContextOptions.ProxyCreationEnabled = false;
-                Usuario u = context.Usuario.Single(x => x.IdUsuario == perito.IdPerito);
+                Usuario u = context.Usuario.Single(x => x.IdUsuario == validado.IdPerito);
                 u.Password = password;
                 context.SaveChanges();
                 return true;
@@ -52,14 +53,15 @@ namespace LORRAVO.WebServices
         {
             try
             {
-                if (ValidaUsuario(perito.Login, perito.Password) == null)
+                PeritoPhone validado = ValidaUsuario(perito.Login, perito.Password);
+                if (validado == null)
                     return null;
                 using (LORRAVOEntities context = new LORRAVOEntities())
                 {
                     context.ContextOptions.LazyLoadingEnabled = false;
                     context.ContextOptions.ProxyCreationEnabled = false;
-                    var ret = context.OrdenTrabajoPhone.Where(o => o.IdPerito == perito.IdPerito && o.IdEstado != 4).ToList();
-                    var ordenes = context.OrdenTrabajo.Where(o => o.IdPerito == perito.IdPerito && o.IdEstado != 4);
+                    var ret = context.OrdenTrabajoPhone.Where(o => o.IdPerito == validado.IdPerito && o.IdEstado != 4).ToList();
+                    var ordenes = context.OrdenTrabajo.Where(o => o.IdPerito == validado.IdPerito && o.IdEstado != 4);
                     foreach (OrdenTrabajo entity in ordenes)
                     {
                         entity.IdEstado = 3;
@@ -82,7 +84,8 @@ namespace LORRAVO.WebServices
             try
             {
                 //Validamos el usuario
-                if (ValidaUsuario(perito.Login, perito.Password) == null)
+                PeritoPhone validado = ValidaUsuario(perito.Login, perito.Password);
+                if (validado == null)
                     return false;
 
                 using (LORRAVOEntities context = new LORRAVOEntities())
@@ -91,8 +94,8 @@ namespace LORRAVO.WebServices
                     context.ContextOptions.ProxyCreationEnabled = false;
 
                     OrdenTrabajo antigua = context.OrdenTrabajo.Where(x => x.IdOrdenTrabajo == orden.IdOrdenTrabajo).FirstOrDefault();
-                    if (antigua == null || antigua.IdEstado == 4)
-                        throw new Exception(string.Format("El idOrdenTrabajo {0} no existe o ya está en estado Cerrada.", orden.IdOrdenTrabajo));
+                    if (antigua == null || antigua.IdEstado == 4 || antigua.IdPerito != validado.IdPerito)
+                        throw new Exception(string.Format("El idOrdenTrabajo {0} no existe, ya está en estado Cerrada o no es del perito.", orden.IdOrdenTrabajo));
 
                     if (pictureStream != null)
                     {
@@ -161,14 +164,15 @@ namespace LORRAVO.WebServices
 
         public bool SetSubscriptionURI(PeritoPhone perito, string subscriptionURI)
         {
-            if (ValidaUsuario(perito.Login, perito.Password) == null)
+            PeritoPhone validado = ValidaUsuario(perito.Login, perito.Password);
+            if (validado == null)
                 return false;
 
             using (LORRAVOEntities context = new LORRAVOEntities())
             {
                 context.ContextOptions.LazyLoadingEnabled = false;
                 context.ContextOptions.ProxyCreationEnabled = false;
-                Usuario u = context.Usuario.Single(x => x.IdUsuario == perito.IdPerito);
+                Usuario u = context.Usuario.Single(x => x.IdUsuario == validado.IdPerito);
                 u.SubscriptionURI = subscriptionURI;
                 context.SaveChanges();
                 return true;

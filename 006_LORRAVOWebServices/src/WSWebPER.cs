@@ -705,6 +705,7 @@ namespace LORRAVO.WebServices
                         miEntidad.ContextOptions.LazyLoadingEnabled = false;
                         miEntidad.ContextOptions.ProxyCreationEnabled = false;
                         IEnumerable<Propiedad> lista = miEntidad.Propiedad;
+                        var provincias = miEntidad.Provincia.Select(p => new { p.IdProvincia, p.Nombre }).ToDictionary(p => p.IdProvincia, p => p.Nombre);
 
                         lista = lista.Where(s => s.IdCliente == idCliente);
 
@@ -728,15 +729,15 @@ namespace LORRAVO.WebServices
                         }
                         else if (sorting.Equals("Provincia ASC"))
                         {
-                            lista = lista.OrderBy(p => p.Provincia);
+                            lista = lista.OrderBy(p => provincias[p.IdProvincia]);
                         }
                         else if (sorting.Equals("Provincia DESC"))
                         {
-                            lista = lista.OrderByDescending(p => p.Provincia);
+                            lista = lista.OrderByDescending(p => provincias[p.IdProvincia]);
                         }
                         else
                         {
-                            lista = lista.OrderBy(p => p.Provincia);
+                            lista = lista.OrderBy(p => provincias[p.IdProvincia]);
                         }
                         output = (count > 0) ? lista.Skip(startIndex).Take(count).ToList() : lista.ToList();
                     }

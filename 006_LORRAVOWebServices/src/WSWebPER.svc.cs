@@ -62,14 +62,15 @@ namespace LORRAVO.WebServices
 
         public bool CambiarPassword(Usuario gestor, string password)
         {
-            if (ValidaUsuario(gestor.Login, gestor.Password) == null)
+            Usuario validado = ValidaUsuario(gestor.Login, gestor.Password);
+            if (validado == null)
                 return false;
 
             using (LORRAVOEntities context = new LORRAVOEntities())
             {
                 context.ContextOptions.LazyLoadingEnabled = false;
                 context.ContextOptions.ProxyCreationEnabled = false;
-                Usuario u = context.Usuario.Single(x => x.IdUsuario == gestor.IdUsuario);
+                Usuario u = context.Usuario.Single(x => x.IdUsuario == validado.IdUsuario);
                 u.Password = password;
                 context.SaveChanges();
                 return true;
@@ -377,7 +378,7 @@ namespace LORRAVO.WebServices
             {
                 context.ContextOptions.LazyLoadingEnabled = false;
                 context.ContextOptions.ProxyCreationEnabled = false;
-                return context.Poliza.ToList();
+                return context.Poliza.Where(p => p.Propiedad.IdCliente == idCliente).ToList();
             }
         }
 
@@ -387,7 +388,7 @@ namespace LORRAVO.WebServices
             {
                 context.ContextOptions.LazyLoadingEnabled = false;
                 context.ContextOptions.ProxyCreationEnabled = false;
-                return context.Poliza.Count();
+                return context.Poliza.Count(p => p.Propiedad.IdCliente == idCliente);
             }
         }
 
@@ -583,7 +584,7 @@ namespace LORRAVO.WebServices
                 context.ContextOptions.LazyLoadingEnabled = false;
                 context.ContextOptions.ProxyCreationEnabled = false;
 
-                OrdenTrabajo oT = context.OrdenTrabajo.FirstOrDefault(o => o.IdOrdenTrabajo == idOrdenTrabajo);
+                OrdenTrabajo oT = context.OrdenTrabajo.Include("Foto").FirstOrDefault(o => o.IdOrdenTrabajo == idOrdenTrabajo);
                 if (oT != null)
                 {
                     Foto foto = oT.Foto.FirstOrDefault();

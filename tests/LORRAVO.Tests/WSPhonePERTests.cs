@@ -99,6 +99,30 @@ namespace LORRAVO.Tests
         }
 
         [Fact]
+        public void A_perito_reaches_only_his_own_account_and_orders()
+        {
+            using (var ws = Services.Web())
+            {
+                var pol = Datos.NuevaPoliza(ws, gestor, "Ulises");
+                var otro = Datos.NuevoUsuario(ws, gestor, "peritoUlises", 2);
+                Datos.NuevoUsuario(ws, gestor, "peritoIvan", 2);
+                var orden = Datos.NuevaOrden(ws, gestor, pol.IdPoliza, otro.IdUsuario);
+                var phone = Services.Phone();
+                var ivan = ValidaUsuario(phone, "peritoIvan", "peritoIvan");
+                var conOtroId = new PeritoPhone { IdPerito = otro.IdUsuario, Login = ivan.Login, Password = ivan.Password };
+
+                Assert.Empty(ListOrdenes(phone, conOtroId));
+                Assert.False(UpdateOrden(phone, ivan, new OrdenTrabajoPhone { IdOrdenTrabajo = orden.IdOrdenTrabajo, Aceptada = 2 }, null));
+                Assert.Equal(2, ws.GetOrden(gestor, orden.IdOrdenTrabajo).IdEstado);
+                Assert.True(Wait<SetSubscriptionURICompletedEventArgs>(h => phone.SetSubscriptionURICompleted += h, () => phone.SetSubscriptionURIAsync(conOtroId, "http://127.0.0.1:1/ivan")).Result);
+                Assert.Null(ws.ListUsuarios(gestor, "peritoUlises", 2, 0, 0, 0, null).Single().SubscriptionURI);
+                Assert.True(Wait<CambiarPasswordCompletedEventArgs>(h => phone.CambiarPasswordCompleted += h, () => phone.CambiarPasswordAsync(conOtroId, "nueva")).Result);
+                Assert.NotNull(ValidaUsuario(phone, "peritoUlises", "peritoUlises"));
+                Assert.NotNull(ValidaUsuario(phone, "peritoIvan", "nueva"));
+            }
+        }
+
+        [Fact]
         public void Phone_calls_refuse_a_perito_that_does_not_validate()
         {
             var phone = Services.Phone();

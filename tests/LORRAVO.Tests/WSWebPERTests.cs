@@ -94,9 +94,11 @@ namespace LORRAVO.Tests
                 var p1 = Datos.NuevaPropiedad(ws, gestor, c.IdCliente, "Alcala");
                 var p2 = Datos.NuevaPropiedad(ws, gestor, c.IdCliente, "Gran Via");
                 p2.Localidad = "Alcobendas";
+                p2.IdProvincia = 1;
                 Assert.Equal("Alcobendas", ws.UpdatePropiedad(gestor, p2).Localidad);
                 Assert.Equal("Alcobendas", ws.GetPropiedad(gestor, p2.IdPropiedad).Localidad);
                 Assert.Equal(new[] { p2.IdPropiedad, p1.IdPropiedad }, ws.ListPropiedades(gestor, c.IdCliente, 0, 0, 0, "Localidad ASC").Select(p => p.IdPropiedad));
+                Assert.Equal(new[] { p2.IdPropiedad, p1.IdPropiedad }, ws.ListPropiedades(gestor, c.IdCliente, 0, 0, 0, "Provincia ASC").Select(p => p.IdPropiedad));
                 Assert.Equal(2, ws.GetPropiedadesCount(c.IdCliente));
                 Assert.True(ws.DeletePropiedad(gestor, p1.IdPropiedad));
                 Assert.Equal(new[] { p1.IdPropiedad }, ws.ListPropiedades(gestor, c.IdCliente, 1, 0, 0, null).Select(p => p.IdPropiedad));
