@@ -178,7 +178,8 @@ namespace LORRAVO.PhonePER
 
         void Transferir()
         {
-            if (!NetworkInterface.GetIsNetworkAvailable())
+            // While uploads are pending the same orders would be sent again: they wait for the next transfer
+            if (!NetworkInterface.GetIsNetworkAvailable() || _Transferencias > 0)
                 return;
             else
             {
@@ -237,7 +238,7 @@ namespace LORRAVO.PhonePER
             // still let the menu come back. Those orders stay stored and are sent again on the
             // next transfer.
             _Transferencias--;
-            if (e.Result == true)
+            if (e.Error == null && e.Result == true)
             {
                 OrdenTrabajo ot = e.UserState as OrdenTrabajo;
                 // The order is removed from the bound collection as well as from the database, so
@@ -245,11 +246,13 @@ namespace LORRAVO.PhonePER
                 _OrdenesTrabajo.Remove(ot);
                 using (LORRAVODataContext data = new LORRAVODataContext())
                 {
+                    // A download that ended meanwhile may have removed the row already
                     var ordenTrabajo = data.OrdenesTrabajo.Where(x => x.IdOrdenTrabajo == ot.IdOrdenTrabajo).FirstOrDefault();
-                    data.OrdenesTrabajo.DeleteOnSubmit(ordenTrabajo);
+                    if (ordenTrabajo != null)
+                        data.OrdenesTrabajo.DeleteOnSubmit(ordenTrabajo);
                     data.SubmitChanges();
                     //Borrar imagen de ordentrabajo
-                    string fileName = string.Format("TempJPEG_{0}.jpg", ordenTrabajo.IdOrdenTrabajo);
+                    string fileName = string.Format("TempJPEG_{0}.jpg", ot.IdOrdenTrabajo);
                     DeleteFile(fileName);
                 }
             }
@@ -259,9 +262,9 @@ namespace LORRAVO.PhonePER
 
         void DescargaOrdenes_Completed(object sender, ListOrdenesCompletedEventArgs e)
         {
-            var ordenes = e.Result;
-            // A null or empty result leaves the local database untouched, and the menu is still
-            // re-enabled below.
+            var ordenes = e.Error == null ? e.Result : null;
+            // A failed call, or a null or empty result, leaves the local database untouched, and the
+            // menu is still re-enabled below.
             if (ordenes != null && ordenes.Count > 0)
             {
                 try
@@ -386,7 +389,7 @@ namespace LORRAVO.PhonePER
                     .ForEach(o => _OrdenesTrabajo.Add(o));
                     otCollectionViewSource.View.Refresh();
                     // When the user comes back from the valuation page, any orders accepted there
-                    // are sent straight away.
+                    // are sent straight away, or with the next transfer if one is still running.
                     if (data.OrdenesTrabajo.Where(o => o.Aceptada != 0).Count() > 0)
                     {
                         Transferir();

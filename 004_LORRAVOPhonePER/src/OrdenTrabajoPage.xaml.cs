@@ -35,6 +35,9 @@ namespace LORRAVO.PhonePER
         protected override void OnNavigatedTo(System.Windows.Navigation.NavigationEventArgs e)
         {
             base.OnNavigatedTo(e);
+            // Back from the camera or the photo page the order is still bound, with the user's edits
+            if (DataContext != null)
+                return;
             // Mostrar datos
             using (LORRAVODataContext context = new LORRAVODataContext())
             {
@@ -102,9 +105,10 @@ namespace LORRAVO.PhonePER
             }
             catch
             {
+                // The page stays open with the assessor's input, so Guardar can be tried again.
                 MessageBox.Show("Error al almacenar la orden en el repositorio local.", "Error", MessageBoxButton.OK);
+                return;
             }
-            // The page closes even after a save error, so the assessor's input is lost.
             this.NavigationService.GoBack();
         }
 
@@ -197,18 +201,21 @@ namespace LORRAVO.PhonePER
 
                     string nombreFichero = String.Format("TempJPEG_{0}.jpg", _IdOrdenTrabajo);
 
-                    IsolatedStorageFile isoFile = IsolatedStorageFile.GetUserStoreForApplication();
-                    // CreateFile would fail on an existing file, so any earlier photo for this
-                    // order is removed first.
-                    if (isoFile.FileExists(nombreFichero))
+                    using (IsolatedStorageFile isoFile = IsolatedStorageFile.GetUserStoreForApplication())
                     {
-                        isoFile.DeleteFile(nombreFichero);
-                    }
+                        // CreateFile would fail on an existing file, so any earlier photo for this
+                        // order is removed first.
+                        if (isoFile.FileExists(nombreFichero))
+                        {
+                            isoFile.DeleteFile(nombreFichero);
+                        }
 
-                    IsolatedStorageFileStream isoFileStream = isoFile.CreateFile(nombreFichero);
-                    // Saved at the captured size, orientation 0, JPEG quality 85 out of 100.
-                    _CapturedImage.SaveJpeg(isoFileStream, _CapturedImage.PixelWidth, _CapturedImage.PixelHeight, 0, 85);
-                    isoFileStream.Close();
+                        using (IsolatedStorageFileStream isoFileStream = isoFile.CreateFile(nombreFichero))
+                        {
+                            // Saved at the captured size, orientation 0, JPEG quality 85 out of 100.
+                            _CapturedImage.SaveJpeg(isoFileStream, _CapturedImage.PixelWidth, _CapturedImage.PixelHeight, 0, 85);
+                        }
+                    }
 
                     btnVerFoto.Visibility = System.Windows.Visibility.Visible;
                     btnEliminarFoto.Visibility = System.Windows.Visibility.Visible;

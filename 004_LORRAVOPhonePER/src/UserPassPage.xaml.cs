@@ -57,6 +57,8 @@ namespace LORRAVO.PhonePER
             {
                 Debug.WriteLine(ex);
                 MessageBox.Show("Ha ocurrido un error al validar al usuario.", "Error", MessageBoxButton.OK);
+                this.IsEnabled = true;
+                ApplicationBar.IsMenuEnabled = true;
             }
         }
 

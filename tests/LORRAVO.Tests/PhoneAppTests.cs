@@ -40,6 +40,9 @@ namespace LORRAVO.Tests
                 Assert.Equal(2, cerrada.Aceptada);
                 Assert.Equal("Sin cobertura", cerrada.Descripcion);
                 Assert.Equal(DateTime.Today, cerrada.FechaValoracion);
+
+                OrdenTrabajo conFecha = new OrdenTrabajoPhone { IdOrdenTrabajo = id, IdPerito = usuario.IdUsuario, FechaValoracion = DateTime.Today };
+                Assert.Equal(DateTime.Today, conFecha.FechaValoracion);
             }
         }
     }

@@ -343,6 +343,7 @@ namespace LORRAVO.PhonePER.ModeloDatos
                            Aceptada = orden.Aceptada,
                            Descripcion = orden.Descripcion,
                            Direccion = orden.Direccion,
+                           FechaValoracion = orden.FechaValoracion,
                            IdOrdenTrabajo = orden.IdOrdenTrabajo,
                            IdPerito = orden.IdPerito.Value,
                            NPoliza = orden.NPoliza,
