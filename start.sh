@@ -1,13 +1,13 @@
 #!/bin/bash
-# Starts the web services (006), the gestores' site (005) and the push-notification stand-in on 127.0.0.1,
+# Starts the web services (LORRAVO.WebServices), the gestores' site (LORRAVO.WebPER) and the push-notification stand-in on 127.0.0.1,
 # on the ports of ports.env, from the run folder run/ (database, photos, logs). Build first (test.sh builds).
 set -e
 ROOT=$(cd "$(dirname "$0")" && pwd)
 . "$ROOT/ports.env"
 RUN=$ROOT/run
 mkdir -p "$RUN/fotos" "$RUN/logs" "$RUN/nginx"
-[ -f "$RUN/LORRAVO.db" ] || sqlite3 "$RUN/LORRAVO.db" < "$ROOT/006_LORRAVOWebServices/src/Database/LORRAVO.sql"
-SITE=$ROOT/005_LORRAVOWebPER/src
+[ -f "$RUN/LORRAVO.db" ] || sqlite3 "$RUN/LORRAVO.db" < "$ROOT/LORRAVO.WebServices/src/Database/LORRAVO.sql"
+SITE=$ROOT/LORRAVO.WebPER/src
 sed -i "s#http://127.0.0.1:[0-9]*/WSWebPER.svc#http://127.0.0.1:$WS_PORT/WSWebPER.svc#" "$SITE/Web.config"
 
 server() { # port fcgi-port app-root
@@ -37,13 +37,13 @@ http {
   proxy_temp_path $RUN/nginx/proxy;
   uwsgi_temp_path $RUN/nginx/uwsgi;
   scgi_temp_path $RUN/nginx/scgi;
-$(server $WS_PORT $WS_FCGI_PORT "$ROOT/006_LORRAVOWebServices/src")
+$(server $WS_PORT $WS_FCGI_PORT "$ROOT/LORRAVO.WebServices/src")
 $(server $SITE_PORT $SITE_FCGI_PORT "$SITE")
 }
 NGX
 
 cd "$RUN"
-nohup fastcgi-mono-server4 /applications=/:"$ROOT/006_LORRAVOWebServices/src" /socket=tcp:127.0.0.1:$WS_FCGI_PORT \
+nohup fastcgi-mono-server4 /applications=/:"$ROOT/LORRAVO.WebServices/src" /socket=tcp:127.0.0.1:$WS_FCGI_PORT \
   > logs/ws-fcgi.log 2>&1 & echo $! > ws-fcgi.pid
 nohup fastcgi-mono-server4 /applications=/:"$SITE" /socket=tcp:127.0.0.1:$SITE_FCGI_PORT \
   > logs/site-fcgi.log 2>&1 & echo $! > site-fcgi.pid

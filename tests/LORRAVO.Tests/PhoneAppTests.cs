@@ -7,7 +7,7 @@ using Xunit;
 namespace LORRAVO.Tests
 {
     /// <summary>
-    /// The phone app's transfer as ListOrdenesPage and OrdenTrabajoPage do it: 004's local model converted to and
+    /// The phone app's transfer as ListOrdenesPage and OrdenTrabajoPage do it: the app's local model converted to and
     /// from the proxy's contracts, against the started WSPhonePER
     /// </summary>
     public class PhoneAppTests

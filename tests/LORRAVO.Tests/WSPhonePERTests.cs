@@ -9,7 +9,7 @@ using Xunit;
 namespace LORRAVO.Tests
 {
     /// <summary>
-    /// The peritos' jobs through the hosted WSPhonePER, called the way the phone calls it (the async proxy of 002)
+    /// The peritos' jobs through the hosted WSPhonePER, called the way the phone calls it (the async proxy of LORRAVO.PhonePER.ProxyWSPhonePER)
     /// </summary>
     public class WSPhonePERTests
     {

@@ -1,1 +1,0 @@
-<%@ Application Codebehind="WebPER/Global.asax.cs" Inherits="WebPER.MvcApplication" Language="C#" %>
