@@ -22,6 +22,7 @@ using Microsoft.Phone.Controls;
 using Microsoft.Phone.Notification;
 using Microsoft.Phone.Shell;
 using Microsoft.Phone.Tasks;
+using LORRAVO.PhonePER.Enums;
 using LORRAVO.PhonePER.ModeloDatos;
 using LORRAVO.PhonePER.ProxyWSPhonePER;
 using System.Windows.Data;
@@ -188,7 +189,7 @@ namespace LORRAVO.PhonePER
                 {
                     // Aceptada greater than zero marks an order as valued and ready to send.
                     // Pending orders have Aceptada equal to 0.
-                    var ordenes = data.OrdenesTrabajo.Where(o => o.Aceptada > 0).ToArray();
+                    var ordenes = data.OrdenesTrabajo.Where(o => o.Aceptada > (int)ValoracionOrden.SinValorar).ToArray();
                     if (ordenes.Length > 0)
                     {
                         // The count is set to the full batch before any call is sent, so each
@@ -372,7 +373,7 @@ namespace LORRAVO.PhonePER
             if (ot != null)
             {
                 //still not accepted
-                e.Accepted = (ot.Aceptada == 0);
+                e.Accepted = (ot.Aceptada == (int)ValoracionOrden.SinValorar);
             }
         }
         #endregion "Filtrado de la lista"
@@ -385,12 +386,12 @@ namespace LORRAVO.PhonePER
                 using (var data = new LORRAVODataContext())
                 {
                     _OrdenesTrabajo.Clear();
-                    data.OrdenesTrabajo.Where(o => o.Aceptada == 0).ToList()
+                    data.OrdenesTrabajo.Where(o => o.Aceptada == (int)ValoracionOrden.SinValorar).ToList()
                     .ForEach(o => _OrdenesTrabajo.Add(o));
                     otCollectionViewSource.View.Refresh();
                     // When the user comes back from the valuation page, any orders accepted there
                     // are sent straight away, or with the next transfer if one is still running.
-                    if (data.OrdenesTrabajo.Where(o => o.Aceptada != 0).Count() > 0)
+                    if (data.OrdenesTrabajo.Where(o => o.Aceptada != (int)ValoracionOrden.SinValorar).Count() > 0)
                     {
                         Transferir();
                     }
@@ -407,7 +408,7 @@ namespace LORRAVO.PhonePER
                 _OrdenesTrabajo.Clear();
                 using (var data = new LORRAVODataContext())
                 {
-                    data.OrdenesTrabajo.Where(o => o.Aceptada == 0).ToList()
+                    data.OrdenesTrabajo.Where(o => o.Aceptada == (int)ValoracionOrden.SinValorar).ToList()
                     .ForEach(o => _OrdenesTrabajo.Add(o));
                 }
                 CollectionViewSource otCollectionViewSource = Resources["OrdenTrabajo"] as CollectionViewSource;

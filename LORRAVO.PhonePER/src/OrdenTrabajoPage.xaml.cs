@@ -7,6 +7,7 @@ using System.Windows.Media;
 using System.Windows.Media.Animation;
 using Microsoft.Phone.Controls;
 using System.Windows.Controls.Primitives;
+using LORRAVO.PhonePER.Enums;
 using LORRAVO.PhonePER.ModeloDatos;
 using Microsoft.Phone.Tasks;
 using System.Windows.Media.Imaging;
@@ -49,7 +50,7 @@ namespace LORRAVO.PhonePER
                 var o = context.OrdenesTrabajo.Single(x => x.IdOrdenTrabajo == _IdOrdenTrabajo);
                 // Valoracion is true only when Aceptada is 1; any other stored value, including
                 // the 2 written for a rejection, shows as unchecked.
-                o.Valoracion = ((o.Aceptada == 1) == true);
+                o.Valoracion = (o.Aceptada == (int)ValoracionOrden.Aceptada);
 
                 // The entity stays bound after its context is disposed, so edits in the controls
                 // do not reach the database until Guardar writes them back.
@@ -85,7 +86,7 @@ namespace LORRAVO.PhonePER
                 if (MessageBox.Show(mensaje.ToString(), "Aviso", MessageBoxButton.OKCancel) == MessageBoxResult.Cancel) return;
             }
 
-            // Acualizar datos localmente.
+            // Actualizar datos localmente.
             // Para ello: FechaValoracion = Today ,Aceptada ,Descripcion
             try
             {
@@ -96,8 +97,7 @@ namespace LORRAVO.PhonePER
                     var o = context.OrdenesTrabajo.Where(x => x.IdOrdenTrabajo == _IdOrdenTrabajo).FirstOrDefault();
                     // Only the date is kept; DateTime.Today has a zero time of day.
                     o.FechaValoracion = DateTime.Today;
-                    // 1 marks the order accepted and 2 rejected.
-                    if (chkAceptada.IsChecked.Value) o.Aceptada = 1; else o.Aceptada = 2;
+                    if (chkAceptada.IsChecked.Value) o.Aceptada = (byte)ValoracionOrden.Aceptada; else o.Aceptada = (byte)ValoracionOrden.Denegada;
                     o.Descripcion = tbxDescripcion.Text;
 
                     context.SubmitChanges();

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Configuration;
 using System.Data.EntityClient;
+using LORRAVO.CrossCutting.Enums;
 using LORRAVO.CrossCutting.Logging.Tracer;
 using System.Data;
 using System.Data.Objects;
@@ -60,11 +61,11 @@ namespace LORRAVO.WebServices
                 {
                     context.ContextOptions.LazyLoadingEnabled = false;
                     context.ContextOptions.ProxyCreationEnabled = false;
-                    var ret = context.OrdenTrabajoPhone.Where(o => o.IdPerito == validado.IdPerito && o.IdEstado != 4).ToList();
-                    var ordenes = context.OrdenTrabajo.Where(o => o.IdPerito == validado.IdPerito && o.IdEstado != 4);
+                    var ret = context.OrdenTrabajoPhone.Where(o => o.IdPerito == validado.IdPerito && o.IdEstado != (int)EstadosOrden.Cerrada).ToList();
+                    var ordenes = context.OrdenTrabajo.Where(o => o.IdPerito == validado.IdPerito && o.IdEstado != (int)EstadosOrden.Cerrada);
                     foreach (OrdenTrabajo entity in ordenes)
                     {
-                        entity.IdEstado = 3;
+                        entity.IdEstado = (int)EstadosOrden.Descargada;
                         context.ApplyCurrentValues("OrdenTrabajo", entity);
                     }
                     context.SaveChanges();
@@ -80,7 +81,6 @@ namespace LORRAVO.WebServices
 
         public bool UpdateOrden(PeritoPhone perito, OrdenTrabajoPhone orden, byte[] pictureStream)
         {
-            bool resul = false;
             try
             {
                 //Validamos el usuario
@@ -94,14 +94,13 @@ namespace LORRAVO.WebServices
                     context.ContextOptions.ProxyCreationEnabled = false;
 
                     OrdenTrabajo antigua = context.OrdenTrabajo.Where(x => x.IdOrdenTrabajo == orden.IdOrdenTrabajo).FirstOrDefault();
-                    if (antigua == null || antigua.IdEstado == 4 || antigua.IdPerito != validado.IdPerito)
+                    if (antigua == null || antigua.IdEstado == (int)EstadosOrden.Cerrada || antigua.IdPerito != validado.IdPerito)
                         throw new Exception(string.Format("El idOrdenTrabajo {0} no existe, ya está en estado Cerrada o no es del perito.", orden.IdOrdenTrabajo));
 
                     if (pictureStream != null)
                     {
                         string fileName = "foto_" + orden.IdOrdenTrabajo + ".jpeg";
-                        resul = UploadFoto(fileName, pictureStream);
-                        if (!resul)
+                        if (!UploadFoto(fileName, pictureStream))
                             throw new Exception(string.Format("No se ha podido adjunta la imagen de la orden:{0}", orden.IdOrdenTrabajo));
 
                         //Añadimos la imagen
@@ -109,7 +108,7 @@ namespace LORRAVO.WebServices
                         context.Foto.AddObject(foto);
                     }
 
-                    antigua.IdEstado = 4;
+                    antigua.IdEstado = (int)EstadosOrden.Cerrada;
                     antigua.Aceptada = orden.Aceptada;
                     antigua.Descripcion = orden.Descripcion;
                     antigua.FechaValoracion = orden.FechaValoracion;

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Data;
 using LORRAVO.WebServices.ModeloDatos;
+using LORRAVO.CrossCutting.Enums;
 using LORRAVO.CrossCutting.Logging.Tracer;
 using System.Configuration;
 using System.Data.Objects;
@@ -124,7 +125,7 @@ namespace LORRAVO.WebServices
             {
                 miEntidad.ContextOptions.LazyLoadingEnabled = false;
                 miEntidad.ContextOptions.ProxyCreationEnabled = false;
-                var output = miEntidad.Usuario.SingleOrDefault(g => g.Login == login && g.Password == password && g.Tipo == 1 && g.FechaBaja == null);
+                var output = miEntidad.Usuario.SingleOrDefault(g => g.Login == login && g.Password == password && g.Tipo == (int)TipoUsuario.Gestor && g.FechaBaja == null);
                 return output;
             }
         }
@@ -190,17 +191,17 @@ namespace LORRAVO.WebServices
                             lista = lista.Where(p => p.Nombre.IndexOf(nombre, StringComparison.OrdinalIgnoreCase) >= 0);
                         }
 
-                        if (tipo != 0)
+                        if (tipo != (int)TipoUsuario.Todos)
                         {
                             lista = lista.Where(p => p.Tipo.Equals(tipo));
                         }
 
                         switch (baja)
                         {
-                            case 1:
+                            case (int)FiltroEstadoBaja.Baja:
                                 lista = lista.Where(s => !s.FechaBaja.Equals(null));
                                 break;
-                            case 2:
+                            case (int)FiltroEstadoBaja.Activo:
                                 lista = lista.Where(s => s.FechaBaja.Equals(null));
                                 break;
                         }
@@ -250,7 +251,7 @@ namespace LORRAVO.WebServices
         {
             Logger.Info("Inicio - ListAllUsuarios");
             Logger.Info("Parámetros - ListAllUsuarios - ");
-            var output = ListUsuarios(gestor, null, 0, 2, 0, 0, null);
+            var output = ListUsuarios(gestor, null, (int)TipoUsuario.Todos, (int)FiltroEstadoBaja.Activo, 0, 0, null);
             return output;
         }
 
@@ -291,17 +292,17 @@ namespace LORRAVO.WebServices
                         lista = lista.Where(s => s.Nombre.IndexOf(nombre, StringComparison.OrdinalIgnoreCase) >= 0);
                     }
 
-                    if (tipo != 0)
+                    if (tipo != (int)TipoUsuario.Todos)
                     {
                         lista = lista.Where(s => s.Tipo.Equals(tipo));
                     }
 
                     switch (baja)
                     {
-                        case 1:
+                        case (int)FiltroEstadoBaja.Baja:
                             lista = lista.Where(s => !s.FechaBaja.Equals(null));
                             break;
-                        case 2:
+                        case (int)FiltroEstadoBaja.Activo:
                             lista = lista.Where(s => s.FechaBaja.Equals(null));
                             break;
                     }
@@ -413,7 +414,7 @@ namespace LORRAVO.WebServices
                             throw new Exception(string.Format("El idusuario {0} no existe.", idUsuario));
                         }
 
-                        if (usuario.OrdenPerito.Where(o => o.EstadoOrden.IdEstado == 3).Count() > 0)
+                        if (usuario.OrdenPerito.Where(o => o.EstadoOrden.IdEstado == (int)EstadosOrden.Descargada).Count() > 0)
                         {
                             throw new Exception(string.Format("El idusuario {0} es perito y tiene ordenes descargadas.", idUsuario));
                         }
@@ -467,10 +468,10 @@ namespace LORRAVO.WebServices
 
                         switch (baja)
                         {
-                            case 1:
+                            case (int)FiltroEstadoBaja.Baja:
                                 lista = lista.Where(s => !s.FechaBaja.Equals(null));
                                 break;
-                            case 2:
+                            case (int)FiltroEstadoBaja.Activo:
                                 lista = lista.Where(s => s.FechaBaja.Equals(null));
                                 break;
                         }
@@ -511,7 +512,7 @@ namespace LORRAVO.WebServices
         {
             Logger.Info("Inicio - ListAllClientes");
             Logger.Info("Parámetros - ListAllClientes - ");
-            var output = ListClientes(gestor, null, 2, 0, 0, "Nombre");
+            var output = ListClientes(gestor, null, (int)FiltroEstadoBaja.Activo, 0, 0, "Nombre");
             return output;
         }
 
@@ -554,10 +555,10 @@ namespace LORRAVO.WebServices
 
                     switch (baja)
                     {
-                        case 1:
+                        case (int)FiltroEstadoBaja.Baja:
                             lista = lista.Where(s => !s.FechaBaja.Equals(null));
                             break;
-                        case 2:
+                        case (int)FiltroEstadoBaja.Activo:
                             lista = lista.Where(s => s.FechaBaja.Equals(null));
                             break;
                     }
@@ -711,10 +712,10 @@ namespace LORRAVO.WebServices
 
                         switch (baja)
                         {
-                            case 1:
+                            case (int)FiltroEstadoBaja.Baja:
                                 lista = lista.Where(s => !s.FechaBaja.Equals(null));
                                 break;
-                            case 2:
+                            case (int)FiltroEstadoBaja.Activo:
                                 lista = lista.Where(s => s.FechaBaja.Equals(null));
                                 break;
                         }
@@ -820,10 +821,10 @@ namespace LORRAVO.WebServices
 
                     switch (baja)
                     {
-                        case 1:
+                        case (int)FiltroEstadoBaja.Baja:
                             lista = lista.Where(s => !s.FechaBaja.Equals(null));
                             break;
-                        case 2:
+                        case (int)FiltroEstadoBaja.Activo:
                             lista = lista.Where(s => s.FechaBaja.Equals(null));
                             break;
                     }
@@ -983,10 +984,10 @@ namespace LORRAVO.WebServices
 
                         switch (baja)
                         {
-                            case 1:
+                            case (int)FiltroEstadoBaja.Baja:
                                 lista = lista.Where(s => !s.FechaBaja.Equals(null));
                                 break;
-                            case 2:
+                            case (int)FiltroEstadoBaja.Activo:
                                 lista = lista.Where(s => s.FechaBaja.Equals(null));
                                 break;
                         }
@@ -1097,10 +1098,10 @@ namespace LORRAVO.WebServices
 
                     switch (baja)
                     {
-                        case 1:
+                        case (int)FiltroEstadoBaja.Baja:
                             lista = lista.Where(s => !s.FechaBaja.Equals(null));
                             break;
-                        case 2:
+                        case (int)FiltroEstadoBaja.Activo:
                             lista = lista.Where(s => s.FechaBaja.Equals(null));
                             break;
                     }
@@ -1424,8 +1425,8 @@ namespace LORRAVO.WebServices
 
         public OrdenTrabajo UpdateOrden(Usuario gestor, OrdenTrabajo orden)
         {
-            Logger.Info("Inicio - Par:ametros - UpdateOrden - IdOrdenTrabajo:" + orden.IdOrdenTrabajo + " IdPoliza:" + orden.IdPoliza);
-            var idPeritoRedundante = 0;
+            Logger.Info("Inicio - Parámetros - UpdateOrden - IdOrdenTrabajo:" + orden.IdOrdenTrabajo + " IdPoliza:" + orden.IdPoliza);
+            var idPeritoAnterior = 0;
             try
             {
                 if (ValidaUsuario(gestor.Login, gestor.Password) != null)
@@ -1445,12 +1446,12 @@ namespace LORRAVO.WebServices
 
                             if (orden.IdPerito == null || orden.IdPerito == 0)
                             {
-                                orden.IdEstado = 1;
+                                orden.IdEstado = (int)EstadosOrden.Registrada;
                                 orden.IdPerito = null;
                             }
                             else
                             {
-                                orden.IdEstado = 2;
+                                orden.IdEstado = (int)EstadosOrden.Asignada;
                             }
 
                             miEntidad.OrdenTrabajo.AddObject(orden);
@@ -1459,33 +1460,33 @@ namespace LORRAVO.WebServices
                         {
                             switch (output.IdEstado)
                             {
-                                case 1:
+                                case (int)EstadosOrden.Registrada:
                                     if (orden.IdPerito == null || orden.IdPerito == 0)
                                     {
                                         orden.IdPerito = null;
                                     }
                                     else
                                     {
-                                        orden.IdEstado = 2;
+                                        orden.IdEstado = (int)EstadosOrden.Asignada;
                                     }
                                     break;
-                                case 2:
+                                case (int)EstadosOrden.Asignada:
                                     if (orden.IdPerito == null || orden.IdPerito == 0)
                                     {
                                         orden.IdPerito = null;
-                                        orden.IdEstado = 1;
+                                        orden.IdEstado = (int)EstadosOrden.Registrada;
                                     }
                                     break;
-                                case 3:
+                                case (int)EstadosOrden.Descargada:
                                     if (orden.IdPerito == null || orden.IdPerito == 0)
                                     {
                                         orden.IdPerito = null;
-                                        orden.IdEstado = 1;
+                                        orden.IdEstado = (int)EstadosOrden.Registrada;
                                     }
                                     else if (orden.IdPerito != output.IdPerito)
                                     {
-                                        orden.IdEstado = 2;
-                                        idPeritoRedundante = (int)output.IdPerito;
+                                        orden.IdEstado = (int)EstadosOrden.Asignada;
+                                        idPeritoAnterior = (int)output.IdPerito;
                                     }
                                     break;
                                 default:
@@ -1495,12 +1496,12 @@ namespace LORRAVO.WebServices
                         }
                         miEntidad.SaveChanges();
 
-                        if (idPeritoRedundante != 0)
+                        if (idPeritoAnterior != 0)
                         {
-                            EnviarToast(idPeritoRedundante);
+                            EnviarToast(idPeritoAnterior);
                         }
 
-                        if (orden.IdEstado == 2)
+                        if (orden.IdEstado == (int)EstadosOrden.Asignada)
                         {
                             EnviarToast((int)orden.IdPerito);
                         }

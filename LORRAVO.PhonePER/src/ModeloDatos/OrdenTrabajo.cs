@@ -118,15 +118,8 @@ namespace LORRAVO.PhonePER.ModeloDatos
                 return this.m_FechaValoracion;
             }
             set
-            { 
-
-                DateTime? nullable = this.m_FechaValoracion;
-                DateTime? nullable2 = value;
-
-                // Both parts are needed. Comparing only the values would treat null and
-                // default(DateTime) as equal and drop a change between them.
-                if ((nullable.GetValueOrDefault() != nullable2.GetValueOrDefault()) ||
-                    (nullable.HasValue != nullable2.HasValue)) 
+            {
+                if ((this.m_FechaValoracion != value))
                 {
                     this.SendPropertyChanging();
                     this.m_FechaValoracion = value;

@@ -1,3 +1,4 @@
+using LORRAVO.CrossCutting.Enums;
 using LORRAVO.CrossCutting.Logging.Tracer;
 using LORRAVO.WebPER.ProxyWSWebPER;
 using LORRAVO.WebPER.Utils;
@@ -23,7 +24,7 @@ namespace LORRAVO.WebPER.Controllers
                     clientes.AddRange(repo.ListAllClientes(_gestor).Select(c => new SelectListItem { Text = string.Format("{0} {1}", c.Nombre, c.Apellidos), Value = c.IdCliente.ToString() }).ToList());
                     ViewBag.Clientes = clientes;
 
-                    List<SelectListItem> peritos = repo.ListAllUsuarios(_gestor).Where(c => c.Tipo == 2).Select(c => new SelectListItem { Text = string.Format("{0} {1}", c.Nombre, c.Apellidos), Value = c.IdUsuario.ToString() }).ToList();
+                    List<SelectListItem> peritos = repo.ListAllUsuarios(_gestor).Where(c => c.Tipo == (int)TipoUsuario.Perito).Select(c => new SelectListItem { Text = string.Format("{0} {1}", c.Nombre, c.Apellidos), Value = c.IdUsuario.ToString() }).ToList();
                     peritos.Insert(0, new SelectListItem { Text = "- Elija un perito -", Value = "0" });
                     ViewBag.Peritos = peritos;
 
@@ -82,15 +83,15 @@ namespace LORRAVO.WebPER.Controllers
                         return Json(new { Result = "ERROR", Message = "Se ha producido un error. No se encuentran los datos." });
                     }
 
-                    if (orden.IdEstado == 4)
+                    if (orden.IdEstado == (int)EstadosOrden.Cerrada)
                     {
                         return Json(new { Result = "ERROR", Message = "La orden de trabajo se ecuentra 'Cerrada', no se puede modificar." });
                     }
 
-                    var inserted_updated = repo.UpdateOrden(_gestor, orden);
-                    if (inserted_updated != null)
+                    var ordenGuardada = repo.UpdateOrden(_gestor, orden);
+                    if (ordenGuardada != null)
                     {
-                        return Json(new { Result = "OK", Record = inserted_updated });
+                        return Json(new { Result = "OK", Record = ordenGuardada });
                     }
                     else
                     {

@@ -4,11 +4,12 @@ namespace LORRAVO.WebPER.Controllers
     using System.Linq;
     using System.Web;
     using System.Web.Mvc;
+    using LORRAVO.CrossCutting.Enums;
     using LORRAVO.WebPER.ProxyWSWebPER;
 
     public abstract class RepositoryBasedController : Controller
     {
-        protected WebPER.ProxyWSWebPER.Usuario _gestor = System.Web.HttpContext.Current.Session["Usuario"] as WebPER.ProxyWSWebPER.Usuario;
+        protected Usuario _gestor = System.Web.HttpContext.Current.Session["Usuario"] as Usuario;
 
         [HttpPost]
         public virtual JsonResult GetClienteOptions()
@@ -35,7 +36,7 @@ namespace LORRAVO.WebPER.Controllers
             {
                 using (WSWebPERClient proxy = new WSWebPERClient())
                 {
-                    var peritos = proxy.ListAllUsuarios(_gestor).Where(c => c.Tipo == 2).Select(c => new { DisplayText = string.Format("{0} {1}", c.Nombre, c.Apellidos), Value = c.IdUsuario }).OrderBy(c => c.DisplayText).ToList();
+                    var peritos = proxy.ListAllUsuarios(_gestor).Where(c => c.Tipo == (int)TipoUsuario.Perito).Select(c => new { DisplayText = string.Format("{0} {1}", c.Nombre, c.Apellidos), Value = c.IdUsuario }).OrderBy(c => c.DisplayText).ToList();
                     peritos.Insert(0, new { DisplayText = "- Elija un perito -", Value = 0 });
                     return Json(new { Result = "OK", Options = peritos });
                 }
