@@ -1,6 +1,7 @@
 #!/bin/bash
-# Starts the web services (LORRAVO.WebServices), the gestores' site (LORRAVO.WebPER) and the push-notification stand-in on 127.0.0.1,
-# on the ports of ports.env, from the run folder run/ (database, photos, logs). Build first (test.sh builds).
+# Starts the web services (LORRAVO.WebServices), the gestores' site (LORRAVO.WebPER) and the push-notification
+# stand-in on 127.0.0.1, on the ports of ports.env, from the run folder run/ (database, photos, logs).
+# Build first (test.sh builds).
 set -e
 ROOT=$(cd "$(dirname "$0")" && pwd)
 . "$ROOT/ports.env"
